@@ -705,9 +705,7 @@ namespace AdobeAnalytics
             Dictionary<string, string> customContext = new Dictionary<string, string>();
             customContext.Add("&&events", "event117");
             customContext.Add("geo_condition", reason);
-            // This uses the same action name as ActionSuccessLocationInfo, so the two cases are
-            // told apart only by event117 versus event116 and by geo_condition.
-            this.mAdobeAnalytics.TrackAction(AdobeConstants.ACTION_SUCCESS_LOCATIONINFO, customContext);
+            this.mAdobeAnalytics.TrackAction(AdobeConstants.ACTION_FAILED_LOCATIONINFO, customContext);
         }
 
         /// <summary>
