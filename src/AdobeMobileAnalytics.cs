@@ -1159,6 +1159,11 @@ namespace AdobeAnalytics
         /// <returns>アナリティクスのOPT-OUT状態</returns>
         public PrivacyStatus GetPrivactState()
         {
+            if (this.mAdobeAnalytics == null)
+            {
+                return PrivacyStatus.Unknown;
+            }
+
             return this.mAdobeAnalytics.GetPrivactState();
         }
 
@@ -1168,6 +1173,11 @@ namespace AdobeAnalytics
         /// <param name="status">プライバシー取得状態</param>
         public void SetPrivacyState(PrivacyStatus status)
         {
+            if (this.mAdobeAnalytics == null)
+            {
+                return;
+            }
+
             this.mAdobeAnalytics.SetPrivacyState(status);
         }
 
