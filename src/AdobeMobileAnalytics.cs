@@ -75,225 +75,225 @@ namespace AdobeAnalytics
 
             // This starts as null, not an empty string, so a state with no case below is passed on
             // as null.
-            string actionValue = null;
+            string stateValue = null;
             switch (state)
             {
                 // Splash, TermsOfService and PrivacyNotice use return rather than break, so these
                 // three states are never sent from this method.
                 case AdobeTrackState.Splash:
-                    actionValue = "スプラッシュ";
+                    stateValue = "スプラッシュ";
                     return;
                 case AdobeTrackState.TermsOfService:
-                    actionValue = "利用規約";
+                    stateValue = "利用規約";
                     return;
                 case AdobeTrackState.PrivacyNotice:
-                    actionValue = "プライバシーノーティス";
+                    stateValue = "プライバシーノーティス";
                     return;
                 case AdobeTrackState.WatchList:
-                    actionValue = "時計一覧";
+                    stateValue = "時計一覧";
                     break;
 
                 case AdobeTrackState.ConnectionWait:
-                    actionValue = "接続待機";
+                    stateValue = "接続待機";
                     break;
 
                 case AdobeTrackState.BLEConnectionDescription:
-                    actionValue = "BLE接続説明";
+                    stateValue = "BLE接続説明";
                     break;
 
                 case AdobeTrackState.HomeView:
-                    actionValue = "ホーム画面";
+                    stateValue = "ホーム画面";
                     break;
 
                 case AdobeTrackState.SettingSuccess:
-                    actionValue = "設定成功";
+                    stateValue = "設定成功";
                     break;
 
                 case AdobeTrackState.StartTutorial:
-                    actionValue = "チュートリアル開始";
+                    stateValue = "チュートリアル開始";
                     break;
 
                 case AdobeTrackState.FinishTutorial:
-                    actionValue = "チュートリアル完了";
+                    stateValue = "チュートリアル完了";
                     break;
 
                 case AdobeTrackState.StartWorldTimeSetting:
-                    actionValue = "ワールドタイム設定開始";
+                    stateValue = "ワールドタイム設定開始";
                     break;
 
                 case AdobeTrackState.StartWorldTimeSwitching:
-                    actionValue = "ワールドタイム切替開始";
+                    stateValue = "ワールドタイム切替開始";
                     break;
 
                 case AdobeTrackState.StartAlarmSetting:
-                    actionValue = "アラーム設定開始";
+                    stateValue = "アラーム設定開始";
                     break;
 
                 case AdobeTrackState.StartTimeSignalSetting:
-                    actionValue = "時報設定開始";
+                    stateValue = "時報設定開始";
                     break;
 
                 case AdobeTrackState.StartTimerSetting:
-                    actionValue = "タイマー設定開始";
+                    stateValue = "タイマー設定開始";
                     break;
 
                 case AdobeTrackState.StartReminderSetting:
-                    actionValue = "リマインダー設定開始";
+                    stateValue = "リマインダー設定開始";
                     break;
 
                 case AdobeTrackState.UnitSetting:
-                    actionValue = "単位設定";
+                    stateValue = "単位設定";
                     break;
 
                 case AdobeTrackState.ProfileSetting:
-                    actionValue = "プロフィール設定";
+                    stateValue = "プロフィール設定";
                     break;
 
                 case AdobeTrackState.ShareLog:
-                    actionValue = "SHARE LOG";
+                    stateValue = "SHARE LOG";
                     break;
 
                 case AdobeTrackState.TodayActivity:
-                    actionValue = "TODAY ACTIVITY";
+                    stateValue = "TODAY ACTIVITY";
                     break;
 
                 case AdobeTrackState.AllActivity:
-                    actionValue = "ALL ACTIVITY";
+                    stateValue = "ALL ACTIVITY";
                     break;
 
                 case AdobeTrackState.TimerDetail:
-                    actionValue = "TIMER DETAIL";
+                    stateValue = "TIMER DETAIL";
                     break;
 
                 case AdobeTrackState.StopwatchSetting:
-                    actionValue = "ストップウォッチ設定";
+                    stateValue = "ストップウォッチ設定";
                     break;
 
                 case AdobeTrackState.LogImport:
-                    actionValue = "LOG IMPORT";
+                    stateValue = "LOG IMPORT";
                     break;
 
                 case AdobeTrackState.StopwatchLog:
-                    actionValue = "STOP WATCH LOG";
+                    stateValue = "STOP WATCH LOG";
                     break;
 
                 case AdobeTrackState.LastPoint:
-                    actionValue = "LAST POINT";
+                    stateValue = "LAST POINT";
                     break;
 
                 case AdobeTrackState.AllPoint:
-                    actionValue = "ALL POINT";
+                    stateValue = "ALL POINT";
                     break;
 
                 case AdobeTrackState.RouteSetting:
-                    actionValue = "ROUTE SETTING";
+                    stateValue = "ROUTE SETTING";
                     break;
 
                 case AdobeTrackState.GPSMode:
-                    actionValue = "GPS MODE";
+                    stateValue = "GPS MODE";
                     break;
 
                 case AdobeTrackState.LastData:
-                    actionValue = "LAST DATA";
+                    stateValue = "LAST DATA";
                     break;
 
                 case AdobeTrackState.AllData:
-                    actionValue = "ALL DATA";
+                    stateValue = "ALL DATA";
                     break;
 
                 case AdobeTrackState.StopwatchMode:
-                    actionValue = "STOPWATCH MODE";
+                    stateValue = "STOPWATCH MODE";
                     break;
 
                 case AdobeTrackState.SpeedMeter:
-                    actionValue = "SPEEDOMETER";
+                    stateValue = "SPEEDOMETER";
                     break;
 
                 case AdobeTrackState.GuideTimeMode:
                     // The gap in these guide names is a full-width space, so the string must keep
                     // it as is to match existing report values.
-                    actionValue = "ガイド　時刻モード";
+                    stateValue = "ガイド　時刻モード";
                     break;
                 case AdobeTrackState.GuideStopWatch:
-                    actionValue = "ガイド　ストップウォッチ";
+                    stateValue = "ガイド　ストップウォッチ";
                     break;
 
                 case AdobeTrackState.GuideDataRecall:
-                    actionValue = "ガイド　データリコール";
+                    stateValue = "ガイド　データリコール";
                     break;
 
                 case AdobeTrackState.GuideTimer:
-                    actionValue = "ガイド　タイマー";
+                    stateValue = "ガイド　タイマー";
                     break;
 
                 case AdobeTrackState.GuideWorldTime:
-                    actionValue = "ガイド　ワールドタイム";
+                    stateValue = "ガイド　ワールドタイム";
                     break;
 
                 case AdobeTrackState.GuideAlarm:
-                    actionValue = "ガイド　アラーム";
+                    stateValue = "ガイド　アラーム";
                     break;
 
                 case AdobeTrackState.GuideDetailConnect:
-                    actionValue = "ガイド詳細(接続)表示";
+                    stateValue = "ガイド詳細(接続)表示";
                     break;
 
                 case AdobeTrackState.GuideDetailScheduleTimer:
-                    actionValue = "ガイド詳細(スケジュールタイマー)表示";
+                    stateValue = "ガイド詳細(スケジュールタイマー)表示";
                     break;
 
                 case AdobeTrackState.ScheduleTimerMode:
-                    actionValue = "スケジュールタイマーモード";
+                    stateValue = "スケジュールタイマーモード";
                     break;
 
                 case AdobeTrackState.ScheduleTimerSetting:
-                    actionValue = "スケジュールタイマー設定";
+                    stateValue = "スケジュールタイマー設定";
                     break;
 
                 case AdobeTrackState.CalendarInfo:
-                    actionValue = "カレンダー情報確認";
+                    stateValue = "カレンダー情報確認";
                     break;
 
                 case AdobeTrackState.CalendarAccount:
-                    actionValue = "カレンダー連携アカウント管理";
+                    stateValue = "カレンダー連携アカウント管理";
                     break;
 
                 case AdobeTrackState.AllPointDive:
                     // From here on, the names come from shared constants so that they match the
                     // names the Action methods send directly.
-                    actionValue = AdobeConstants.STATE_ALL_POINT_DIVE;
+                    stateValue = AdobeConstants.STATE_ALL_POINT_DIVE;
                     break;
 
                 case AdobeTrackState.LastPointDive:
-                    actionValue = AdobeConstants.STATE_LAST_POINT_DIVE;
+                    stateValue = AdobeConstants.STATE_LAST_POINT_DIVE;
                     break;
 
                 case AdobeTrackState.TideMode:
-                    actionValue = AdobeConstants.STATE_TIDE_MODE;
+                    stateValue = AdobeConstants.STATE_TIDE_MODE;
                     break;
 
                 case AdobeTrackState.ShowPurposeGuideConnect:
-                    actionValue = AdobeConstants.STATE_SHOW_PURPOSE_GUIDE_CONNECT;
+                    stateValue = AdobeConstants.STATE_SHOW_PURPOSE_GUIDE_CONNECT;
                     break;
 
                 case AdobeTrackState.ShowPurposeGuideTide:
-                    actionValue = AdobeConstants.STATE_SHOW_PURPOSE_GUIDE_TIDE;
+                    stateValue = AdobeConstants.STATE_SHOW_PURPOSE_GUIDE_TIDE;
                     break;
 
                 case AdobeTrackState.ShowPurposeGuideDive:
-                    actionValue = AdobeConstants.STATE_SHOW_PURPOSE_GUIDE_DIVE;
+                    stateValue = AdobeConstants.STATE_SHOW_PURPOSE_GUIDE_DIVE;
                     break;
 
                 case AdobeTrackState.ShowGuideDive:
-                    actionValue = AdobeConstants.STATE_SHOW_GUIDE_DIVE;
+                    stateValue = AdobeConstants.STATE_SHOW_GUIDE_DIVE;
                     break;
 
                 case AdobeTrackState.SelfCheckLog:
-                    actionValue = AdobeConstants.STATE_SELF_CHECK_LOG;
+                    stateValue = AdobeConstants.STATE_SELF_CHECK_LOG;
                     break;
             }
 
-            this.mAdobeAnalytics.TrackState(actionValue, customContext);
+            this.mAdobeAnalytics.TrackState(stateValue, customContext);
         }
 
         /// <summary>
