@@ -395,10 +395,8 @@ namespace AdobeAnalytics
             var customContext = new Dictionary<string, string>();
             // Each flag becomes a fixed agree or refuse label, so the report always holds both
             // keys, whatever the choice.
-            var marketing = privacyNotice.Marketing ? "マーケティング分析同意" : "マーケティング分析拒否";
-            customContext.Add("Agree_Marketing", marketing);
-            var development = privacyNotice.Development ? "データ開発活用同意" : "データ開発活用拒否";
-            customContext.Add("Agree_Development", development);
+            customContext.Add("Agree_Marketing", privacyNotice.Marketing ? "マーケティング分析同意" : "マーケティング分析拒否");
+            customContext.Add("Agree_Development", privacyNotice.Development ? "データ開発活用同意" : "データ開発活用拒否");
             customContext.Add("&&events", "event102");
             // The action is sent before opt-in is set below, so this event goes out under whatever
             // privacy state was already in effect.
@@ -519,8 +517,7 @@ namespace AdobeAnalytics
             var customContext = new Dictionary<string, string>();
             // The label can be null for a reason without a case in
             // ConvertReasonOfConnectionToString.
-            var communicationReason = this.ConvertReasonOfConnectionToString(connection);
-            customContext.Add("communication_reason", communicationReason);
+            customContext.Add("communication_reason", this.ConvertReasonOfConnectionToString(connection));
             customContext.Add("model_name", modelName);
             customContext.Add("&&events", events);
             this.mAdobeAnalytics.TrackAction(AdobeConstants.ACTION_START_BLE_COMMUNICATION, customContext);
