@@ -851,9 +851,7 @@ namespace AdobeAnalytics
             var customContext = new Dictionary<string, string>();
             customContext.Add("communication_reason", "ストップウォッチ設定");
             this.mAdobeAnalytics.TrackAction(AdobeConstants.ACTION_STOPWATCH_SETTING, customContext);
-            // The state here is sent under the action constant name, so it matches the action name
-            // and not STATE_STOPWATCH_SETTING.
-            this.mAdobeAnalytics.TrackState(AdobeConstants.ACTION_STOPWATCH_SETTING, null);
+            this.mAdobeAnalytics.TrackState(AdobeConstants.STATE_STOPWATCH_SETTING, null);
         }
 
         /// <summary>
