@@ -8,8 +8,7 @@ namespace AdobeAnalytics
     public class AdobeConstants
     {
         /// <summary>
-        /// The private constructor keeps the class from being instantiated. It is not sealed or
-        /// static, so subclassing is not blocked by the compiler.
+        /// The private constructor keeps the class from being instantiated.
         /// </summary>
         private AdobeConstants()
         { }

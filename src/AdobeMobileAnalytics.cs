@@ -552,7 +552,7 @@ namespace AdobeAnalytics
         }
 
         /// <summary>
-        /// V2 BLE通信失敗敗アクションのトラッキング情報を送る
+        /// V2 BLE通信失敗アクションのトラッキング情報を送る
         /// </summary>
         public void ActionFailedBLECommunication()
         {
@@ -690,7 +690,7 @@ namespace AdobeAnalytics
         }
 
         /// <summary>
-        /// 位位置情報の取得失敗時のトラッキング情報を送る
+        /// 位置情報の取得失敗時のトラッキング情報を送る
         /// </summary>
         public void ActionFailedLocationInfo(string reason)
         {
