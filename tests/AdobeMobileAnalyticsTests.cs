@@ -8,9 +8,9 @@ namespace Tests
     using Xunit;
 
     /// <summary>
-    /// Runs each job through AdobeMobileAnalytics as the app joins it, and reads the hits that the
-    /// registered platform stand-in sent. All tests share that stand-in, so they stay in this one
-    /// class, which xunit runs one test at a time.
+    /// Runs each tracking call through AdobeMobileAnalytics as the app joins it, and reads the hits
+    /// that the registered platform stand-in sent. All tests share that stand-in, so they stay in
+    /// this one class, which xunit runs one test at a time.
     /// </summary>
     public class AdobeMobileAnalyticsTests
     {
